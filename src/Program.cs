@@ -1,3 +1,5 @@
+namespace torneTec.FlexRayMM.Program
+{
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -13,8 +15,6 @@ using torneTec.FlexRayMM.GeneratorsManager;
 using torneTec.FlexRayMM.ProjectManager;
 
 
-namespace torneTec.FlexRayMM.Program
-{
 	static class Program
 	{
 		/// <summary>
