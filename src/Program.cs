@@ -60,10 +60,11 @@ using torneTec.FlexRayMM.ProjectManager;
             {
                 gui = new GUIMainForm(messageManager, businesslogic, projectLogic, new SendMessage(messageManager.SendMessage));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Construction of the main form failed, so there is no window to run; the program
-                // ends without logging its exit.
+                // logs the cause and ends without logging its exit.
+                messageManager.SendMessage(MessageIDList.ErrorUnhandledException, MessagePriority.ERROR, ex, ex.Message);
                 Application.Exit();
                 Application.ExitThread();
                 return;
