@@ -24,9 +24,9 @@ using torneTec.FlexRayMM.ProjectManager;
 		static void Main()
 		{
             
-            string configfile = Path.Combine(Application.StartupPath, "FlexRayConfigurationTool.log");
+            string logFile = Path.Combine(Application.StartupPath, "FlexRayConfigurationTool.log");
             // The log file lives next to the executable and is capped at 1048576 bytes (1 MiB).
-            MessageManager messageManager = new MessageManager(configfile, 1048576);
+            MessageManager messageManager = new MessageManager(logFile, 1048576);
 
             /* continue Initialize */
             DataManager dataManager = 
